@@ -1,7 +1,9 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Threading;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using PELDEBEX.Client.Language;
@@ -35,6 +37,31 @@ namespace PELDEBEX.Client.Bandwidth.Test.Tests
                 Assert.Equal(LanguageService.GetString("SYSTEM_START"), form.Controls["smplBttnStart"].Text);
                 Assert.Equal(LanguageService.GetString("BW_DOWNLOAD"), form.Controls["circularLabel5"].Text);
                 Assert.Equal(LanguageService.GetString("BW_UPLOAD"), form.Controls["circularLabel2"].Text);
+            }
+        }
+
+        [Fact]
+        public void FollowsAChangeOfLanguage()
+        {
+            using (var form = new FrmBandwidthTest())
+            {
+                form.Show();
+                // Set from another thread, the change reaches the window through BeginInvoke.
+                Task.Run(() => LanguageService.CurrentLanguage = new CultureInfo("de")).Wait();
+                PumpUntil(() => form.Text != "Connection performance");
+
+                Assert.Equal("Verbindungsleistung", form.Text);
+                Assert.Equal("Verbindungsleistung", form.Controls["label1"].Text);
+                Assert.Equal("Misst die Geschwindigkeit der Verbindung zwischen PELDEBEX und dem Server.", form.Controls["circularLabel4"].Text);
+                Assert.Equal("Starten", form.Controls["smplBttnStart"].Text);
+                Assert.Equal("Herunterladen", form.Controls["circularLabel5"].Text);
+                Assert.Equal("Hochladen", form.Controls["circularLabel2"].Text);
+
+                LanguageService.CurrentLanguage = new CultureInfo("en");
+
+                Assert.Equal("Connection performance", form.Text);
+                Assert.Equal("Start", form.Controls["smplBttnStart"].Text);
+                Assert.Equal("Upload", form.Controls["circularLabel2"].Text);
             }
         }
 

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Reflection;
 using System.Resources;
 
@@ -11,7 +12,23 @@ namespace PELDEBEX.Client.Language
     {
         private static readonly ResourceManager strings = new ResourceManager("PELDEBEX.Client.Bandwidth.Test.Language.Strings", typeof(LanguageService).Assembly);
 
+        private static CultureInfo currentLanguage = new CultureInfo("en");
+
         public static event EventHandler<string> LanguageChanged;
+
+        /// <summary>
+        /// The language that GetString answers in, English at start; setting it raises LanguageChanged
+        /// with the language's name.
+        /// </summary>
+        public static CultureInfo CurrentLanguage
+        {
+            get => currentLanguage;
+            set
+            {
+                currentLanguage = value;
+                LanguageChanged?.Invoke(null, value.Name);
+            }
+        }
 
         /// <summary>
         /// The product name that the build file sets.
@@ -20,7 +37,7 @@ namespace PELDEBEX.Client.Language
 
         public static string GetString(string key)
         {
-            return strings.GetString(key);
+            return strings.GetString(key, currentLanguage);
         }
     }
 }
