@@ -162,6 +162,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             {
                 // Cancels the abort so the thread survives; OnDone is not raised on this path.
                 Thread.ResetAbort();
+                fileStream?.Close();
                 logger.LogError(tae, "Test Canceled", Array.Empty<object>());
             }
             catch (Exception e)

@@ -111,7 +111,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             this.label3.Name = "label3";
             this.label3.Size = new Size(118, 13);
             this.label3.TabIndex = 7;
-            this.label3.Text = "Download Speed";
+            this.label3.Text = "Upload Speed";
             // 
             // circularLabel5
             // 

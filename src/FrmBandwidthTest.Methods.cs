@@ -103,7 +103,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             // A failure reported without an exception is neither logged nor shown.
             if (!success && exception != null)
             {
-                _logger.LogError(exception, "Bandwidth test completed with error. IsSuccess={IsSuccess}");
+                _logger.LogError(exception, "Bandwidth test completed with error. IsSuccess={IsSuccess}", success);
 
                 PELDEBEXMessageBox.Show(
                     this,
@@ -176,7 +176,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             circularLabel4.Text = string.Format(LanguageService.GetString("BW_TEST_DESCRIPTION"), LanguageService.ProductName);
             smplBttnStart.Text = LanguageService.GetString("SYSTEM_START");
             label2.Text = LanguageService.GetString("BW_DOWNLOAD");
-            label3.Text = LanguageService.GetString("BW_DOWNLOAD");
+            label3.Text = LanguageService.GetString("BW_UPLOAD");
             circularLabel5.Text = LanguageService.GetString("BW_DOWNLOAD");
             circularLabel2.Text = LanguageService.GetString("BW_UPLOAD");
         }

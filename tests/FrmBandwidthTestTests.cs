@@ -103,6 +103,8 @@ namespace PELDEBEX.Client.Bandwidth.Test.Tests
 
                 Assert.True(form.IsDisposed);
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(5));
+                // The aborted phase has let go of the temp file.
+                File.Open(Path.Combine(Global.Global.TempPath, "test.tmp"), FileMode.Open, FileAccess.ReadWrite, FileShare.None).Dispose();
             }
         }
     }
