@@ -23,8 +23,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
         private Label circularLabel1;
         private Label circularLabel7;
         private Label label1;
-        private ProgressBarControl rd3PrgrsBARcntrl1;
-        private ProgressBarControl rd3PrgrsBdDcntrl2;
+        private ProgressBarControl circularProg1;
+        private ProgressBarControl circularProg2;
         private readonly System.ComponentModel.Container components;
         private Thread test_t;
         private PictureBox pictureBox1;
@@ -37,8 +37,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
         {
             var resources = new ComponentResourceManager(typeof(FrmBandwidthTest));
             this.circularLabel4 = new Label();
-            this.rd3PrgrsBARcntrl1 = new ProgressBarControl();
-            this.rd3PrgrsBdDcntrl2 = new ProgressBarControl();
+            this.circularProg1 = new ProgressBarControl();
+            this.circularProg2 = new ProgressBarControl();
             this.label1 = new Label();
             this.label2 = new Label();
             this.label3 = new Label();
@@ -50,8 +50,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
             this.circularLabel7 = new Label();
             this.smplBttnStart = new DevExpress.XtraEditors.SimpleButton();
             this.pictureBox1 = new PictureBox();
-            ((System.ComponentModel.ISupportInitialize)(this.rd3PrgrsBARcntrl1.Properties)).BeginInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rd3PrgrsBdDcntrl2.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.circularProg1.Properties)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.circularProg2.Properties)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).BeginInit();
             base.SuspendLayout();
             // 
@@ -65,19 +65,19 @@ namespace PELDEBEX.Client.Bandwidth.Test
             this.circularLabel4.TabIndex = 1;
             this.circularLabel4.Text = "label1";
             // 
-            // rd3PrgrsBARcntrl1
+            // circularProg1
             // 
-            this.rd3PrgrsBARcntrl1.Location = new Point(26, 180);
-            this.rd3PrgrsBARcntrl1.Name = "circularProg1";
-            this.rd3PrgrsBARcntrl1.Size = new Size(434, 20);
-            this.rd3PrgrsBARcntrl1.TabIndex = 2;
+            this.circularProg1.Location = new Point(26, 180);
+            this.circularProg1.Name = "circularProg1";
+            this.circularProg1.Size = new Size(434, 20);
+            this.circularProg1.TabIndex = 2;
             // 
             // circularProg2
             // 
-            this.rd3PrgrsBdDcntrl2.Location = new Point(26, 237);
-            this.rd3PrgrsBdDcntrl2.Name = "circularProg2";
-            this.rd3PrgrsBdDcntrl2.Size = new Size(434, 20);
-            this.rd3PrgrsBdDcntrl2.TabIndex = 3;
+            this.circularProg2.Location = new Point(26, 237);
+            this.circularProg2.Name = "circularProg2";
+            this.circularProg2.Size = new Size(434, 20);
+            this.circularProg2.TabIndex = 3;
             // 
             // label1
             // 
@@ -210,8 +210,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
             this.ClientSize = new Size(492, 321);
             this.Controls.Add(this.circularLabel7);
             this.Controls.Add(this.circularLabel1);
-            this.Controls.Add(this.rd3PrgrsBARcntrl1);
-            this.Controls.Add(this.rd3PrgrsBdDcntrl2);
+            this.Controls.Add(this.circularProg1);
+            this.Controls.Add(this.circularProg2);
             this.Controls.Add(this.circularLabel3);
             this.Controls.Add(this.circularLabel6);
             this.Controls.Add(this.circularLabel2);
@@ -229,8 +229,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
             this.Name = "FrmBandwidthTest";
             this.StartPosition = FormStartPosition.CenterParent;
             this.Text = "Connection performance";
-            ((System.ComponentModel.ISupportInitialize)(this.rd3PrgrsBARcntrl1.Properties)).EndInit();
-            ((System.ComponentModel.ISupportInitialize)(this.rd3PrgrsBdDcntrl2.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.circularProg1.Properties)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.circularProg2.Properties)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.pictureBox1)).EndInit();
             base.ResumeLayout(false);
             this.PerformLayout();

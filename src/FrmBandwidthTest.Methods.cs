@@ -45,8 +45,8 @@ namespace PELDEBEX.Client.Bandwidth.Test
             circularLabel3.Text = "-";
 
             // clear the progress bars
-            rd3PrgrsBARcntrl1.EditValue = 0;
-            rd3PrgrsBdDcntrl2.EditValue = 0;
+            circularProg1.EditValue = 0;
+            circularProg2.EditValue = 0;
 
             // Each click builds a fresh test object; the button stays disabled until CompleteTest,
             // so only one test runs at a time.
@@ -131,7 +131,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
         private void UpdateDownloadStatus(object sender, double rate, double latency)
         {
             // A rate above the bar's Maximum of 100 fills the bar.
-            rd3PrgrsBARcntrl1.EditValue = rate;
+            circularProg1.EditValue = rate;
             circularLabel1.Text = string.Format("{0}", rate);
             circularLabel6.Text = string.Format("{0}", latency);
         }
@@ -148,7 +148,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
 
         private void UpdateUploadStatus(object sender, double rate, double latency)
         {
-            rd3PrgrsBdDcntrl2.EditValue = rate;
+            circularProg2.EditValue = rate;
             circularLabel7.Text = string.Format("{0}", rate);
             circularLabel3.Text = string.Format("{0}", latency);
         }

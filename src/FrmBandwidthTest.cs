@@ -38,10 +38,10 @@ namespace PELDEBEX.Client.Bandwidth.Test
 
             // Both bars take the raw rate as EditValue, so the 0..100 range sets what a full bar
             // means.
-            rd3PrgrsBARcntrl1.Properties.Maximum = 100;
-            rd3PrgrsBARcntrl1.Properties.Minimum = 0;
-            rd3PrgrsBdDcntrl2.Properties.Maximum = 100;
-            rd3PrgrsBdDcntrl2.Properties.Minimum = 0;
+            circularProg1.Properties.Maximum = 100;
+            circularProg1.Properties.Minimum = 0;
+            circularProg2.Properties.Maximum = 100;
+            circularProg2.Properties.Minimum = 0;
 
             // Texts are set once here; later changes arrive through the LanguageChanged
             // subscription.
