@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PELDEBEX.Client.Bandwidth.Test.Properties;
 using PELDEBEX.Client.Framework;
 using PELDEBEX.Library.FormLibrary;
-using BandwidthTestDst = PELDEBEX.Client.Bandwidth.Test.BandwidthTest;
 
 namespace PELDEBEX.Client.Bandwidth.Test
 {
@@ -28,10 +27,10 @@ namespace PELDEBEX.Client.Bandwidth.Test
         private readonly System.ComponentModel.Container components;
         private Thread test_t;
         private PictureBox pictureBox1;
-        private BandwidthTestDst _bandwidthTest;
-        private BandwidthTestDst.DoneDlg _doneDlg;
-        private BandwidthTestDst.TransferStatusDlg _downloadStatusDlg;
-        private BandwidthTestDst.TransferStatusDlg _uploadStatusDlg;
+        private BandwidthTest _bandwidthTest;
+        private BandwidthTest.DoneDlg _doneDlg;
+        private BandwidthTest.TransferStatusDlg _downloadStatusDlg;
+        private BandwidthTest.TransferStatusDlg _uploadStatusDlg;
 
         private void InitializeComponent()
         {

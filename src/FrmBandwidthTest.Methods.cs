@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Utils.Common;
-using BandwidthTestDst = PELDEBEX.Client.Bandwidth.Test.BandwidthTest;
 
 namespace PELDEBEX.Client.Bandwidth.Test
 {
@@ -19,9 +18,9 @@ namespace PELDEBEX.Client.Bandwidth.Test
             // does not BeginInvoke on a closing form.
             if (_bandwidthTest != null)
             {
-                _bandwidthTest.OnDone -= new BandwidthTestDst.DoneDlg(BandwidthTest_OnDone);
-                _bandwidthTest.OnDownloadStatus -= new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
-                _bandwidthTest.OnUploadStatus -= new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnUploadStatus);
+                _bandwidthTest.OnDone -= new BandwidthTest.DoneDlg(BandwidthTest_OnDone);
+                _bandwidthTest.OnDownloadStatus -= new BandwidthTest.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
+                _bandwidthTest.OnUploadStatus -= new BandwidthTest.TransferStatusDlg(BandwidthTest_OnUploadStatus);
             }
 
             if (test_t != null)
@@ -50,11 +49,11 @@ namespace PELDEBEX.Client.Bandwidth.Test
 
             // Each click builds a fresh test object; the button stays disabled until CompleteTest,
             // so only one test runs at a time.
-            _bandwidthTest = new BandwidthTestDst();
+            _bandwidthTest = new BandwidthTest();
           
-            _bandwidthTest.OnDone += new BandwidthTestDst.DoneDlg(BandwidthTest_OnDone);
-            _bandwidthTest.OnDownloadStatus += new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
-            _bandwidthTest.OnUploadStatus += new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnUploadStatus);
+            _bandwidthTest.OnDone += new BandwidthTest.DoneDlg(BandwidthTest_OnDone);
+            _bandwidthTest.OnDownloadStatus += new BandwidthTest.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
+            _bandwidthTest.OnUploadStatus += new BandwidthTest.TransferStatusDlg(BandwidthTest_OnUploadStatus);
 
             // A background thread does not keep the process alive if the form goes away without
             // closing.
@@ -72,7 +71,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             // The marshalling delegate is created once and reused for every later event.
             if (_doneDlg == null)
             {
-                _doneDlg = new BandwidthTestDst.DoneDlg(CompleteTest);
+                _doneDlg = new BandwidthTest.DoneDlg(CompleteTest);
             }
 
             // BeginInvoke moves the call onto the UI thread without blocking the test thread.
@@ -86,9 +85,9 @@ namespace PELDEBEX.Client.Bandwidth.Test
         private void CompleteTest(object sender, bool success, Exception exception)
         {
             // remove the event handlers
-            _bandwidthTest.OnDone -= new BandwidthTestDst.DoneDlg(BandwidthTest_OnDone);
-            _bandwidthTest.OnDownloadStatus -= new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
-            _bandwidthTest.OnUploadStatus -= new BandwidthTestDst.TransferStatusDlg(BandwidthTest_OnUploadStatus);
+            _bandwidthTest.OnDone -= new BandwidthTest.DoneDlg(BandwidthTest_OnDone);
+            _bandwidthTest.OnDownloadStatus -= new BandwidthTest.TransferStatusDlg(BandwidthTest_OnDownloadStatus);
+            _bandwidthTest.OnUploadStatus -= new BandwidthTest.TransferStatusDlg(BandwidthTest_OnUploadStatus);
           
             _bandwidthTest = null;          
             test_t = null;
@@ -122,7 +121,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
         {
             if (_downloadStatusDlg == null)
             {
-                _downloadStatusDlg = new BandwidthTestDst.TransferStatusDlg(UpdateDownloadStatus);
+                _downloadStatusDlg = new BandwidthTest.TransferStatusDlg(UpdateDownloadStatus);
             }
 
             BeginInvoke(_downloadStatusDlg, new object[] { sender, rate, latency });
@@ -140,7 +139,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
         {
             if (_uploadStatusDlg == null)
             {
-                _uploadStatusDlg = new BandwidthTestDst.TransferStatusDlg(UpdateUploadStatus);
+                _uploadStatusDlg = new BandwidthTest.TransferStatusDlg(UpdateUploadStatus);
             }
 
             BeginInvoke(_uploadStatusDlg, new object[] { sender, rate, latency });

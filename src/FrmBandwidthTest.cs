@@ -6,7 +6,6 @@ using PELDEBEX.Client.Framework.Attributes;
 using PELDEBEX.Client.Language;
 using PELDEBEX.Library.FormLibrary;
 using PELDEBEX.Utils.Common;
-using BandwidthTestDst = PELDEBEX.Client.Bandwidth.Test.BandwidthTest;
 
 namespace PELDEBEX.Client.Bandwidth.Test
 {
