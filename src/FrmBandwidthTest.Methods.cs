@@ -32,7 +32,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             }
         }
         
-        private void FrmBandwidthTest_Click(object sender, System.EventArgs e)
+        private void smplBttnStart_Click(object sender, System.EventArgs e)
         {            
             // disable our controls
             smplBttnStart.Enabled = false;
@@ -117,39 +117,39 @@ namespace PELDEBEX.Client.Bandwidth.Test
         /// Raised on the test thread; controls may only be changed on the UI thread, so the update
         /// is marshalled.
         /// </summary>
-        private void BandwidthTest_OnDownloadStatus(object sender, double rate, double latency)
+        private void BandwidthTest_OnDownloadStatus(object sender, double percentage, double kiloBytesPerSecond)
         {
             if (_downloadStatusDlg == null)
             {
                 _downloadStatusDlg = new BandwidthTest.TransferStatusDlg(UpdateDownloadStatus);
             }
 
-            BeginInvoke(_downloadStatusDlg, new object[] { sender, rate, latency });
+            BeginInvoke(_downloadStatusDlg, new object[] { sender, percentage, kiloBytesPerSecond });
         }
 
-        private void UpdateDownloadStatus(object sender, double rate, double latency)
+        private void UpdateDownloadStatus(object sender, double percentage, double kiloBytesPerSecond)
         {
-            // A rate above the bar's Maximum of 100 fills the bar.
-            circularProg1.EditValue = rate;
-            circularLabel1.Text = string.Format("{0}", rate);
-            circularLabel6.Text = string.Format("{0}", latency);
+            // A percentage above the bar's Maximum of 100 fills the bar.
+            circularProg1.EditValue = percentage;
+            circularLabel1.Text = string.Format("{0}", percentage);
+            circularLabel6.Text = string.Format("{0}", kiloBytesPerSecond);
         }
 
-        private void BandwidthTest_OnUploadStatus(object sender, double rate, double latency)
+        private void BandwidthTest_OnUploadStatus(object sender, double percentage, double kiloBytesPerSecond)
         {
             if (_uploadStatusDlg == null)
             {
                 _uploadStatusDlg = new BandwidthTest.TransferStatusDlg(UpdateUploadStatus);
             }
 
-            BeginInvoke(_uploadStatusDlg, new object[] { sender, rate, latency });
+            BeginInvoke(_uploadStatusDlg, new object[] { sender, percentage, kiloBytesPerSecond });
         }
 
-        private void UpdateUploadStatus(object sender, double rate, double latency)
+        private void UpdateUploadStatus(object sender, double percentage, double kiloBytesPerSecond)
         {
-            circularProg2.EditValue = rate;
-            circularLabel7.Text = string.Format("{0}", rate);
-            circularLabel3.Text = string.Format("{0}", latency);
+            circularProg2.EditValue = percentage;
+            circularLabel7.Text = string.Format("{0}", percentage);
+            circularLabel3.Text = string.Format("{0}", kiloBytesPerSecond);
         }
 
         /// <summary>

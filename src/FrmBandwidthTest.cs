@@ -35,7 +35,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
             // resume.
             SuspendLayout();
 
-            // Both bars take the raw rate as EditValue, so the 0..100 range sets what a full bar
+            // Both bars take the percentage as EditValue, so the 0..100 range sets what a full bar
             // means.
             circularProg1.Properties.Maximum = 100;
             circularProg1.Properties.Minimum = 0;
@@ -52,7 +52,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
         private void InitializeUIComponents()
         {
             this.Closing += new System.ComponentModel.CancelEventHandler(FrmBandwidthTest_Closing);
-            smplBttnStart.Click += new System.EventHandler(FrmBandwidthTest_Click);
+            smplBttnStart.Click += new System.EventHandler(smplBttnStart_Click);
             // A static event holds this form alive until Dispose removes the handler.
             LanguageService.LanguageChanged += FrmBandwidthTest_CurrentLanguageChanged;
         }
