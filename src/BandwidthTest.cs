@@ -83,7 +83,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
 
                     // Progress follows wall-clock time since the phase began, not bytes, so it can
                     // hit 100 before a slow call returns; it is clamped to 100.
-                    percentDone = (elapsedFromStart.TotalSeconds ) * 100 / testLength.TotalSeconds;
+                    percentDone = elapsedFromStart.TotalSeconds * 100 / testLength.TotalSeconds;
                     if (percentDone > 100)
                     {
                         percentDone = 100;
@@ -130,7 +130,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
                     elapsed = end.Subtract(start);
 
                     totalTime = totalTime.Add(elapsed);
-                    bytesRead += 2048 * 25;
+                    bytesRead += buffer.Length;
                     kbPerSec = bytesRead / (1024 * totalTime.TotalSeconds);
 
                     percentDone = elapsedFromStart.TotalSeconds * 100 / testLength.TotalSeconds;
@@ -150,7 +150,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
                 }
                 catch (Exception ex)
                 {
-                    logger.LogError(ex, "Error deleting file", Array.Empty<object>());
+                    logger.LogError(ex, "Error deleting file");
                 }
 
                 // Raised only after both phases finish; a failure deleting the file is logged and
@@ -163,11 +163,11 @@ namespace PELDEBEX.Client.Bandwidth.Test
                 // Cancels the abort so the thread survives; OnDone is not raised on this path.
                 Thread.ResetAbort();
                 fileStream?.Close();
-                logger.LogError(tae, "Test Canceled", Array.Empty<object>());
+                logger.LogError(tae, "Test Canceled");
             }
             catch (Exception e)
             {
-                logger.LogError(e, "Error testing bandwidth", Array.Empty<object>());
+                logger.LogError(e, "Error testing bandwidth");
                 if (fileStream != null)
                 {
                     try
@@ -176,7 +176,7 @@ namespace PELDEBEX.Client.Bandwidth.Test
                     }
                     catch (Exception ex)
                     {
-                        logger.LogError(ex, "Error closing file stream", Array.Empty<object>());
+                        logger.LogError(ex, "Error closing file stream");
                     }
                 }
                 // On failure OnDone reports false with the exception; the temporary file is left
