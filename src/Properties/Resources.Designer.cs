@@ -23,8 +23,7 @@ namespace PELDEBEX.Client.Bandwidth.Test.Properties
             {
                 if ((resourceMan == null))
                 {
-                    var temp = new System.Resources.ResourceManager("PELDEBEX.Client.Bandwidth.Test.Properties.Resources", typeof(Resources).Assembly);
-                    resourceMan = temp;
+                    resourceMan = new System.Resources.ResourceManager("PELDEBEX.Client.Bandwidth.Test.Properties.Resources", typeof(Resources).Assembly);
                 }
 
                 return resourceMan;
@@ -66,8 +65,7 @@ namespace PELDEBEX.Client.Bandwidth.Test.Properties
         {
             get
             {
-                var obj = ResourceManager.GetObject("tachometer_128", culture);
-                return (System.Drawing.Bitmap)obj;
+                return ((System.Drawing.Bitmap)(ResourceManager.GetObject("tachometer_128", culture)));
             }
         }
     }
